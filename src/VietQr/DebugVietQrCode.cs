@@ -1,0 +1,94 @@
+using System;
+
+namespace SupportVirtualAccountTool.VietQr
+{
+    public class DebugVietQrCode
+    {
+        /// <summary>
+        /// Writes a field-by-field breakdown of a QR payload to the text box; a missing tag 38 or
+        /// 01 inside it makes the later lookups throw on null.
+        /// </summary>
+        public static void debugInTextBox(ref System.Windows.Forms.TextBox txtBoxDebug, String qrCode)
+        {
+
+            String QR_TYPE = String.Empty;
+            txtBoxDebug.AppendText("========= START DEBUG ==========" + Environment.NewLine);
+            // Both branches label the code static, so the tag 00 value read here does not change
+            // the output.
+            String value = detectValueQr("00", qrCode);
+            if (value.Equals("11"))
+            {
+                QR_TYPE = "QR_STATIC";
+            }
+            else
+            {
+                QR_TYPE = "QR_STATIC";
+            }
+            txtBoxDebug.AppendText("1. QR_TYPE: " + QR_TYPE + Environment.NewLine);
+
+            String AdditionDataField38 = detectValueQr("38", qrCode);
+            // The provider identifier sub-field is stripped first so that its digits cannot be
+            // matched as the "01" tag searched for next.
+            AdditionDataField38 = AdditionDataField38.Replace("0010A000000727", "");
+            String AdditionDataField38_01 = detectValueQr("01", AdditionDataField38);
+            String BinBank = detectValueQr("00", AdditionDataField38_01);
+            txtBoxDebug.AppendText("2. BinBank: " + BinBank + Environment.NewLine);
+
+
+            String BankAccount = detectValueQr("01", AdditionDataField38_01);
+            txtBoxDebug.AppendText("3. BankAccount: " + BankAccount + Environment.NewLine);
+
+            String AdditionDataField62 = detectValueQr("62", qrCode);
+            if (AdditionDataField62 != null)
+            {
+                txtBoxDebug.AppendText("4. AdditionData: " + AdditionDataField62 + Environment.NewLine);
+
+
+                String BillNumber = detectValueQr("01", AdditionDataField62);
+                if (BillNumber != null)
+                {
+                    txtBoxDebug.AppendText("4.1 BillNumber: " + BillNumber + Environment.NewLine);
+                }
+                String MerchaneLabel = detectValueQr("03", AdditionDataField62);
+                if (MerchaneLabel != null)
+                {
+                    txtBoxDebug.AppendText("4.2 Store Label: " + MerchaneLabel + Environment.NewLine);
+                }
+                String Purpose_of_Transaction = detectValueQr("08", AdditionDataField62);
+                if (Purpose_of_Transaction != null)
+                {
+                    txtBoxDebug.AppendText("4.3 Purpose of Transaction: " + Purpose_of_Transaction + Environment.NewLine);
+                }
+            }
+
+
+
+
+            txtBoxDebug.AppendText("========= FINAL DEBUG ==========" + Environment.NewLine + Environment.NewLine);
+        }
+
+        /// <summary>
+        /// Returns the value of the first occurrence of the two-digit id anywhere in the text, not
+        /// only at a tag boundary, so digits inside an earlier value can match. Example:
+        /// "0002010102" with id "01" matches at index 3, not at the tag position.
+        /// </summary>
+        private static String detectValueQr(String id_detect, String qrCode)
+        {
+            int position_1 = qrCode.IndexOf(id_detect);
+            if (position_1 == -1)
+            {
+                return null;
+            }
+            // Reads id plus two length digits; a match within the last three characters, or a
+            // non-numeric length, throws instead of returning null.
+            String length_1 = qrCode.Substring(position_1, 4);
+            int length_1_getData = int.Parse(length_1.Substring(2, 2));
+            String ResultReturn = qrCode.Substring(position_1 + 4, length_1_getData);
+            return ResultReturn;
+        }
+
+
+
+
+    }
+}
