@@ -249,9 +249,7 @@ namespace SupportVirtualAccountTool.VietQr
             /* Re Update checkSum */
             var bytes = System.Text.Encoding.UTF8.GetBytes(QR_Code_New);
             int checkSum = calculateCRC16(bytes);
-            // Hex is not padded to four digits, so a checksum below 0x1000 gives fewer than the
-            // four characters the length declares.
-            string _stringCheckSum = string.Format("{0:x}", checkSum).ToUpper();
+            string _stringCheckSum = string.Format("{0:x4}", checkSum).ToUpper();
             QR_Code_New = QR_Code_New + _stringCheckSum;
             valueQR = QR_Code_New;
             Console.WriteLine("=============VietQr============\n{0}\n=========================", valueQR);
