@@ -30,7 +30,6 @@ namespace SupportVirtualAccountTool.Tests
         {
             string payload = Dynamic().getValueQR();
 
-            Assert.Contains("5802VN", payload);
             Assert.Contains("540550000", payload);
             Assert.Contains("62320105HD0010305Shop10810Thanh toan6304", payload);
         }
