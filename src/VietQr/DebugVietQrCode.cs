@@ -13,16 +13,14 @@ namespace SupportVirtualAccountTool.VietQr
 
             String QR_TYPE = String.Empty;
             txtBoxDebug.AppendText("========= START DEBUG ==========" + Environment.NewLine);
-            // Both branches label the code static, so the tag 00 value read here does not change
-            // the output.
-            String value = detectValueQr("00", qrCode);
+            String value = detectValueQr("01", qrCode);
             if (value.Equals("11"))
             {
                 QR_TYPE = "QR_STATIC";
             }
             else
             {
-                QR_TYPE = "QR_STATIC";
+                QR_TYPE = "QR_DYNAMIC";
             }
             txtBoxDebug.AppendText("1. QR_TYPE: " + QR_TYPE + Environment.NewLine);
 
@@ -68,19 +66,23 @@ namespace SupportVirtualAccountTool.VietQr
         }
 
         /// <summary>
-        /// Returns the value of the first occurrence of the two-digit id anywhere in the text, not
-        /// only at a tag boundary, so digits inside an earlier value can match. Example:
-        /// "0002010102" with id "01" matches at index 3, not at the tag position.
+        /// Returns the value of the field with the two-digit id, stepping from tag to tag so that
+        /// digits inside an earlier value cannot match. Example: "000201010211" with id "01" gives
+        /// "11", not the "01" of tag 00.
         /// </summary>
         private static String detectValueQr(String id_detect, String qrCode)
         {
-            int position_1 = qrCode.IndexOf(id_detect);
-            if (position_1 == -1)
+            int position_1 = 0;
+            while (position_1 < qrCode.Length && !qrCode.Substring(position_1, 2).Equals(id_detect))
+            {
+                position_1 += 4 + int.Parse(qrCode.Substring(position_1 + 2, 2));
+            }
+            if (position_1 >= qrCode.Length)
             {
                 return null;
             }
-            // Reads id plus two length digits; a match within the last three characters, or a
-            // non-numeric length, throws instead of returning null.
+            // Reads id plus two length digits; a field cut short, or a non-numeric length, throws
+            // instead of returning null.
             String length_1 = qrCode.Substring(position_1, 4);
             int length_1_getData = int.Parse(length_1.Substring(2, 2));
             String ResultReturn = qrCode.Substring(position_1 + 4, length_1_getData);

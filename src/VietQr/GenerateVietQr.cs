@@ -135,8 +135,6 @@ namespace SupportVirtualAccountTool.VietQr
             String MerchantAccount_Id00 = GUID + LengthStr_Str(NAPAS_VALUE, -1);
             /* MerchantAccount_01 */
             String MerchantAccount_Id01_bankNumber = NHTV_BNB_ID + LengthStr_Str(BinBank, 6);
-            // The max passed to LengthStr_Str only caps the length digits, never the value, so an
-            // id longer than 19 characters produces a length that disagrees with its text.
             String MerchantAccount_Id01_accountNumber = NHTV_MERCHANT_ID + LengthStr_Str(CustomerId, MAX_LENGTH_NHTV_MERCHANT_ID);
             String MerchantAccount_Id01 = NHTV + LengthStr_Str(MerchantAccount_Id01_bankNumber + MerchantAccount_Id01_accountNumber, MAX_LENGTH_NHTV);
             /* Set Full Merchant Account Info */
@@ -177,9 +175,8 @@ namespace SupportVirtualAccountTool.VietQr
                 {
                     purpose_of_transaction_id_08 = PURPOSE_OF_TRANSACTION + LengthStr_Str(Purpose_of_Transaction, MAX_LENGTH_PURPOSE_OF_TRANSACTION);
                 }
-                // Tag 62 is built when a bill or purpose is given, or a store label; a reference
-                // label alone is dropped.
-                if (!(isNullOrEmpty(Bill) && isNullOrEmpty(Purpose_of_Transaction)) || !isNullOrEmpty(merchantLable_id_03))
+                // Tag 62 is built when a bill, purpose, store label or reference label is given.
+                if (!(isNullOrEmpty(Bill) && isNullOrEmpty(Purpose_of_Transaction)) || !isNullOrEmpty(merchantLable_id_03) || !isNullOrEmpty(full_sessionId_id_05))
                 {
                     String dataAdd = bill_number_id_01 + merchantLable_id_03 + full_sessionId_id_05 + purpose_of_transaction_id_08;
                     Id_62_additionalDataFieldTemplate = ADDITIONAL_DATA_FIELD_TEMPLATE + LengthStr_Str(dataAdd, MAX_LENGTH_ADDITIONAL_DATA_FIELD_TEMPLATE);
@@ -193,9 +190,9 @@ namespace SupportVirtualAccountTool.VietQr
             QR_Code_New = QR_Code_New + Id_53_TransactionCurrency;
             QR_Code_New = QR_Code_New + Id_54_amount;
             QR_Code_New = QR_Code_New + Id_58_country;
-            // Same test as when tag 62 was built, but on the raw store label; for static codes the
+            // Same test as when tag 62 was built, but on the raw labels; for static codes the
             // appended field is empty anyway.
-            if (!(isNullOrEmpty(Bill) && isNullOrEmpty(Purpose_of_Transaction)) || !isNullOrEmpty(storeLabel))
+            if (!(isNullOrEmpty(Bill) && isNullOrEmpty(Purpose_of_Transaction)) || !isNullOrEmpty(storeLabel) || !isNullOrEmpty(referenceLabel))
             {
                 QR_Code_New = QR_Code_New + Id_62_additionalDataFieldTemplate;
             }
@@ -218,10 +215,8 @@ namespace SupportVirtualAccountTool.VietQr
                 Console.WriteLine("4: " + Id_53_TransactionCurrency);
                 Console.WriteLine("5: " + Id_54_amount);
                 Console.WriteLine("6: " + Id_58_country);
-                if (!isNullOrEmpty(Bill) || !isNullOrEmpty(Purpose_of_Transaction))
+                if (!isNullOrEmpty(Id_62_additionalDataFieldTemplate))
                 {
-                    // Runs only with a bill or purpose, so for a dynamic code with only a store
-                    // label the tag 62 header is not printed.
                     Console.WriteLine("7: " + Id_62_additionalDataFieldTemplate.Substring(0, 4));
                     if (!isNullOrEmpty(Bill))
                     {
@@ -240,7 +235,7 @@ namespace SupportVirtualAccountTool.VietQr
                         Console.WriteLine("7.4: " + purpose_of_transaction_id_08);
                     }
                 }
-                Console.WriteLine((!(isNullOrEmpty(Bill) && isNullOrEmpty(Purpose_of_Transaction)) ? "8" : "7") + ": 63" + string.Format("{0:D2}", MAX_LENGTH_CRC));
+                Console.WriteLine((!isNullOrEmpty(Id_62_additionalDataFieldTemplate) ? "8" : "7") + ": 63" + string.Format("{0:D2}", MAX_LENGTH_CRC));
 
                 Console.WriteLine("=========================");
                 Console.WriteLine(QR_Code_New);
@@ -255,9 +250,9 @@ namespace SupportVirtualAccountTool.VietQr
             Console.WriteLine("=============VietQr============\n{0}\n=========================", valueQR);
         }
         /// <summary>
-        /// Prefixes text with its length as two digits; a negative max means no cap. Example:
-        /// ("970436", 6) gives "06970436". Text is never cut, and lengths over 99 give three
-        /// digits.
+        /// Prefixes text with its length as two digits, cutting text longer than max; a negative max
+        /// means no cap. Example: ("970436", 6) gives "06970436". Uncapped lengths over 99 give
+        /// three digits.
         /// </summary>
         public String LengthStr_Str(String text, int max)
         {
@@ -267,7 +262,7 @@ namespace SupportVirtualAccountTool.VietQr
             }
             int size = (text.Length > max) ? max : text.Length;
 
-            return $"{size:D2}{text}";
+            return $"{size:D2}{text.Substring(0, size)}";
         }
 
         public int calculateCRC16(byte[] bytes)
