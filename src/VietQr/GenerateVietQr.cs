@@ -190,9 +190,8 @@ namespace SupportVirtualAccountTool.VietQr
             QR_Code_New = QR_Code_New + Id_53_TransactionCurrency;
             QR_Code_New = QR_Code_New + Id_54_amount;
             QR_Code_New = QR_Code_New + Id_58_country;
-            // Same test as when tag 62 was built, but on the raw labels; for static codes the
-            // appended field is empty anyway.
-            if (!(isNullOrEmpty(Bill) && isNullOrEmpty(Purpose_of_Transaction)) || !isNullOrEmpty(storeLabel) || !isNullOrEmpty(referenceLabel))
+            // Tag 62 is appended only when it was built, as in the debug output below.
+            if (!isNullOrEmpty(Id_62_additionalDataFieldTemplate))
             {
                 QR_Code_New = QR_Code_New + Id_62_additionalDataFieldTemplate;
             }
