@@ -14,7 +14,7 @@ namespace SupportVirtualAccountTool.VietQr
             String QR_TYPE = String.Empty;
             txtBoxDebug.AppendText("========= START DEBUG ==========" + Environment.NewLine);
             String value = detectValueQr("01", qrCode);
-            if (value.Equals("11"))
+            if (value.Equals(GenerateVietQr.STATIC_QR))
             {
                 QR_TYPE = "QR_STATIC";
             }

@@ -126,7 +126,7 @@ namespace SupportVirtualAccountTool.VietQr
         {
 
             /* Build Id_00 */
-            String Id00 = GUID + LengthStr_Str("01", 2);
+            String Id00 = PAYLOAD_FORMAT_INDICATOR + LengthStr_Str("01", MAX_LENGTH_PAYLOAD_FORMAT_INDICATOR);
             /* Build Id_01 */
             String Id01 = POINT_OF_INITIATION_METHOD + LengthStr_Str(ModeQRStaticOrDynamic, -1);
             /* Build Id Merchant Account Info Id */
@@ -134,7 +134,7 @@ namespace SupportVirtualAccountTool.VietQr
             /* Build Id_00 Merchant Account Info Id */
             String MerchantAccount_Id00 = GUID + LengthStr_Str(NAPAS_VALUE, -1);
             /* MerchantAccount_01 */
-            String MerchantAccount_Id01_bankNumber = NHTV_BNB_ID + LengthStr_Str(BinBank, 6);
+            String MerchantAccount_Id01_bankNumber = NHTV_BNB_ID + LengthStr_Str(BinBank, MAX_LENGTH_NHTV_BNB_ID);
             String MerchantAccount_Id01_accountNumber = NHTV_MERCHANT_ID + LengthStr_Str(CustomerId, MAX_LENGTH_NHTV_MERCHANT_ID);
             String MerchantAccount_Id01 = NHTV + LengthStr_Str(MerchantAccount_Id01_bankNumber + MerchantAccount_Id01_accountNumber, MAX_LENGTH_NHTV);
             /* Set Full Merchant Account Info */
@@ -234,7 +234,7 @@ namespace SupportVirtualAccountTool.VietQr
                         Console.WriteLine("7.4: " + purpose_of_transaction_id_08);
                     }
                 }
-                Console.WriteLine((!isNullOrEmpty(Id_62_additionalDataFieldTemplate) ? "8" : "7") + ": 63" + string.Format("{0:D2}", MAX_LENGTH_CRC));
+                Console.WriteLine((!isNullOrEmpty(Id_62_additionalDataFieldTemplate) ? "8" : "7") + ": " + CRC + string.Format("{0:D2}", MAX_LENGTH_CRC));
 
                 Console.WriteLine("=========================");
                 Console.WriteLine(QR_Code_New);
