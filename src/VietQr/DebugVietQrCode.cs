@@ -24,16 +24,16 @@ namespace SupportVirtualAccountTool.VietQr
             }
             txtBoxDebug.AppendText("1. QR_TYPE: " + QR_TYPE + Environment.NewLine);
 
-            String AdditionDataField38 = detectValueQr("38", qrCode);
+            String MerchantAccountInfo38 = detectValueQr("38", qrCode);
             // The provider identifier sub-field is stripped first so that its digits cannot be
             // matched as the "01" tag searched for next.
-            AdditionDataField38 = AdditionDataField38.Replace("0010A000000727", "");
-            String AdditionDataField38_01 = detectValueQr("01", AdditionDataField38);
-            String BinBank = detectValueQr("00", AdditionDataField38_01);
+            MerchantAccountInfo38 = MerchantAccountInfo38.Replace("0010A000000727", "");
+            String MerchantAccountInfo38_01 = detectValueQr("01", MerchantAccountInfo38);
+            String BinBank = detectValueQr("00", MerchantAccountInfo38_01);
             txtBoxDebug.AppendText("2. BinBank: " + BinBank + Environment.NewLine);
 
 
-            String BankAccount = detectValueQr("01", AdditionDataField38_01);
+            String BankAccount = detectValueQr("01", MerchantAccountInfo38_01);
             txtBoxDebug.AppendText("3. BankAccount: " + BankAccount + Environment.NewLine);
 
             String AdditionDataField62 = detectValueQr("62", qrCode);
