@@ -37,7 +37,7 @@ namespace SupportVirtualAccountTool.FileHandle
                     {
                         var data = sheet.Cells[r, c].Value?.ToString();
 
-                        Console.Write(sheet.Cells[r, c].Value?.ToString() + "\t");
+                        Console.Write(data + "\t");
                     }
                     Console.WriteLine();
                 }
@@ -48,9 +48,6 @@ namespace SupportVirtualAccountTool.FileHandle
         {
             lHeader = new List<HeaderExcel>();
 
-            // Row number, 1-based, of the header row as given to the constructor.
-            int headerPosition = headerIndexAt; 
-
             ExcelPackage.LicenseContext = LicenseContext.Commercial;
             using (ExcelPackage package = new ExcelPackage(new System.IO.FileInfo(pathFile)))
             {
@@ -58,11 +55,11 @@ namespace SupportVirtualAccountTool.FileHandle
 
                 for (int c = 1; c <= sheet.Dimension.Columns; c++)
                 {
-                    var data = sheet.Cells[headerPosition, c].Value?.ToString();
+                    var data = sheet.Cells[headerIndexAt, c].Value?.ToString();
                     // Column numbers are stored 1-based so they can be passed back to
                     // LoadDataByColumn; empty header cells give a null name.
                     lHeader.Add(new HeaderExcel(c,data));
-                    Console.Write(sheet.Cells[headerPosition, c].Value?.ToString() + "\t");
+                    Console.Write(data + "\t");
                 }
 
             }

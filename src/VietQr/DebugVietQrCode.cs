@@ -72,21 +72,19 @@ namespace SupportVirtualAccountTool.VietQr
         /// </summary>
         private static String detectValueQr(String id_detect, String qrCode)
         {
-            int position_1 = 0;
-            while (position_1 < qrCode.Length && !qrCode.Substring(position_1, 2).Equals(id_detect))
+            int position = 0;
+            while (position < qrCode.Length && !qrCode.Substring(position, 2).Equals(id_detect))
             {
-                position_1 += 4 + int.Parse(qrCode.Substring(position_1 + 2, 2));
+                position += 4 + int.Parse(qrCode.Substring(position + 2, 2));
             }
-            if (position_1 >= qrCode.Length)
+            if (position >= qrCode.Length)
             {
                 return null;
             }
-            // Reads id plus two length digits; a field cut short, or a non-numeric length, throws
-            // instead of returning null.
-            String length_1 = qrCode.Substring(position_1, 4);
-            int length_1_getData = int.Parse(length_1.Substring(2, 2));
-            String ResultReturn = qrCode.Substring(position_1 + 4, length_1_getData);
-            return ResultReturn;
+            // Reads the two length digits after the id; a field cut short, or a non-numeric length,
+            // throws instead of returning null.
+            int length = int.Parse(qrCode.Substring(position + 2, 2));
+            return qrCode.Substring(position + 4, length);
         }
 
 
