@@ -175,10 +175,10 @@ namespace SupportVirtualAccountTool.VietQr
                 {
                     purpose_of_transaction_id_08 = PURPOSE_OF_TRANSACTION + LengthStr_Str(Purpose_of_Transaction, MAX_LENGTH_PURPOSE_OF_TRANSACTION);
                 }
-                // Tag 62 is built when a bill, purpose, store label or reference label is given.
-                if (!(isNullOrEmpty(Bill) && isNullOrEmpty(Purpose_of_Transaction)) || !isNullOrEmpty(merchantLable_id_03) || !isNullOrEmpty(full_sessionId_id_05))
+                String dataAdd = bill_number_id_01 + merchantLable_id_03 + full_sessionId_id_05 + purpose_of_transaction_id_08;
+                // Tag 62 is built when any of its sub-fields is.
+                if (!isNullOrEmpty(dataAdd))
                 {
-                    String dataAdd = bill_number_id_01 + merchantLable_id_03 + full_sessionId_id_05 + purpose_of_transaction_id_08;
                     Id_62_additionalDataFieldTemplate = ADDITIONAL_DATA_FIELD_TEMPLATE + LengthStr_Str(dataAdd, MAX_LENGTH_ADDITIONAL_DATA_FIELD_TEMPLATE);
                 }
             }
