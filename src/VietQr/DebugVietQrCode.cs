@@ -25,9 +25,6 @@ namespace SupportVirtualAccountTool.VietQr
             txtBoxDebug.AppendText("1. QR_TYPE: " + QR_TYPE + Environment.NewLine);
 
             String MerchantAccountInfo38 = detectValueQr("38", qrCode);
-            // The provider identifier sub-field is stripped first so that its digits cannot be
-            // matched as the "01" tag searched for next.
-            MerchantAccountInfo38 = MerchantAccountInfo38.Replace("0010A000000727", "");
             String MerchantAccountInfo38_01 = detectValueQr("01", MerchantAccountInfo38);
             String BinBank = detectValueQr("00", MerchantAccountInfo38_01);
             txtBoxDebug.AppendText("2. BinBank: " + BinBank + Environment.NewLine);
